@@ -1,0 +1,12 @@
+using System;
+using UnityEngine;
+
+
+[System.Serializable]
+public class Boundary {
+	/// <summary>
+	/// Both corners default to zero, so unset bounds collapse to a point.
+	/// </summary>
+	public Vector2 min=Vector2.zero;
+	public Vector2 max=Vector2.zero;
+}

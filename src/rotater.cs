@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class rotater : MonoBehaviour {
+
+
+	
+	public float xSpeed=1;
+	public float ySpeed=1;
+	public float zSpeed=1; 
+	public bool manual; 
+	
+	void Update () {
+		if(!manual){
+			// Auto mode turns at the speeds in degrees per second; ySpeed drives the right axis
+			// and xSpeed the up axis.
+			transform.RotateAround(transform.position, Vector3.right,ySpeed*Time.deltaTime);
+			transform.RotateAround(transform.position, Vector3.up,xSpeed*Time.deltaTime);
+			transform.RotateAround(transform.position, Vector3.forward,zSpeed*Time.deltaTime);
+		}
+		else{
+			// Manual mode scales speed by axis input; zSpeed is not used.
+			if(Input.GetAxis ("Horizontal")!=0)
+				transform.RotateAround(transform.position, Vector3.up,Input.GetAxis ("Horizontal")*xSpeed*Time.deltaTime);
+			if(Input.GetAxis ("Vertical")!=0)
+				transform.RotateAround(transform.position, Vector3.right,Input.GetAxis ("Vertical")*ySpeed*Time.deltaTime);
+
+		}
+	}
+	
+}
