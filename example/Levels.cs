@@ -119,7 +119,7 @@ public static class Levels {
 		GameObject right = Make("PadDerecho", 0, 0, 0);
 		foreach (GameObject pad in new[] { left, right }) {
 			pad.AddComponent<GUITexture>();
-			pad.AddComponent<Joystick>();
+			pad.AddComponent<Joystick>().enabled = false;
 		}
 		joysticks labels = left.AddComponent<joysticks>();
 		labels.jugador = player;

@@ -67,9 +67,9 @@ public static class Program {
 		}
 		foreach (var d in Host.drawn) output.WriteLine("drew " + d.kind + " " + d.what + " " + d.rect);
 		foreach (GameObject o in Host.objects.Where(o => o.activeSelf)) {
-			GUIText words2 = o.GetComponent<GUIText>();
+			GUIText label = o.GetComponent<GUIText>();
 			GUITexture picture = o.GetComponent<GUITexture>();
-			if (words2 && words2.enabled) output.WriteLine("GUIText " + o.name + " size " + words2.fontSize + " offset " + words2.pixelOffset);
+			if (label && label.enabled) output.WriteLine("GUIText " + o.name + " size " + label.fontSize + " offset " + label.pixelOffset);
 			if (picture && picture.enabled) output.WriteLine("GUITexture " + o.name + " inset " + picture.pixelInset);
 		}
 		if (Host.level != level) output.WriteLine("loaded " + Host.level);

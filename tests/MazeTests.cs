@@ -262,7 +262,7 @@ public class MazeTests {
 		Play.Maze();
 		Assert.Equal(new Rect(201, 125, 235, 235), Play.Get<GUITexture>("PadIzquierdo").pixelInset);
 		Assert.Equal(new Rect(844, 125, 235, 235), Play.Get<GUITexture>("PadDerecho").pixelInset);
-		Assert.True(Play.Get<Joystick>("PadDerecho").enabled);
+		Assert.True(Play.Get<Joystick>("PadDerecho").enabled && Play.Get<Joystick>("PadIzquierdo").enabled);
 		Assert.Equal(2, Count("Torch"));
 		Assert.Equal(2, Count("Ignite the torch with the campfire"));
 	}
