@@ -124,14 +124,16 @@ namespace UnityEngine {
 		internal static HashSet<(Collider, Collider)> Touching () {
 			List<Collider> all = Host.Colliders();
 			HashSet<(Collider, Collider)> pairs = new HashSet<(Collider, Collider)>();
-			for (int i = 0; i < all.Count; i++)
+			for (int i = 0; i < all.Count; i++) {
+				Collider a = all[i];
+				Vector3 low, high;
+				a.Bounds(out low, out high);
 				for (int j = i + 1; j < all.Count; j++) {
-					Collider a = all[i], b = all[j];
-					Vector3 low, high;
-					a.Bounds(out low, out high);
+					Collider b = all[j];
 					if (a.gameObject != b.gameObject && (a.isTrigger || b.isTrigger) && (Moves(a) || Moves(b)) && Overlap(low, high, b))
 						pairs.Add((a, b));
 				}
+			}
 			return pairs;
 		}
 
