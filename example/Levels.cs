@@ -133,8 +133,8 @@ public static class Levels {
 		Add<tamanio2>(map);
 		GameObject compass = Make("Brujula", 0, 1, 0, active: false);
 		compass.AddComponent<brujula>().target = finish.transform;
-		foreach (string lamp in new[] { "Lampara1", "Lampara2" })
-			Make(lamp, lamp == "Lampara1" ? 10 : -10, 3, 10, "Luz").AddComponent<Light>().enabled = false;
+		Make("Lampara1", 10, 3, 10, "Luz").AddComponent<Light>().enabled = false;
+		Make("Lampara2", -10, 3, 10, "Luz").AddComponent<Light>().enabled = false;
 
 		hud.Lab = "Lab";
 		hud.alphaa = 1;
