@@ -97,7 +97,10 @@ public class menupause : MonoBehaviour {
 				}
 	
 				if (GUI.Button(new Rect(Screen.width/2-lado51,Screen.height/2-lado72,ancho5,alto5), texture3))
+				{
+					reanudado();
 					Application.LoadLevel("Menu");
+				}
 	
 				if(GUI.Button(new Rect(Screen.width/2-lado51,Screen.height/2+lado82,ancho5,alto5), texture4))
 					Application.Quit();

@@ -204,6 +204,7 @@ public class MazeTests {
 		Assert.True(Time.timeScale == 1 && hud.enabled && Host.Find("PadDerecho").activeSelf);
 		Play.Run("tap 1170 60", "wait 0.1");
 		Assert.Contains("loaded Menu", Play.Run("tap 560 400"));
+		Assert.True(Time.timeScale == 1 && AudioListener.volume == 1);
 		Play.Maze();
 		Assert.Contains("quit", Play.Run("tap 1170 60", "wait 0.1", "tap 560 560"));
 	}
