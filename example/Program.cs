@@ -93,6 +93,7 @@ public static class Program {
 	}
 
 	static string Show (object value) {
+		if (value is Material material) return material.ToString();
 		if (value is UnityEngine.Object named) return named ? named.name : "none";
 		if (value is IEnumerable list && !(value is string)) return "[" + string.Join(", ", list.Cast<object>().Select(Show)) + "]";
 		return value == null ? "none" : Convert.ToString(value, CultureInfo.InvariantCulture);

@@ -74,6 +74,12 @@ namespace UnityEngine {
 		readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
 
 		public void SetTextureScale (string propertyName, Vector2 scale) { scales[propertyName] = scale; }
+
+		public override string ToString () {
+			string shown = "mainTextureScale " + mainTextureScale;
+			foreach (KeyValuePair<string, Vector2> scale in scales) shown += ", " + scale.Key + " " + scale.Value;
+			return shown;
+		}
 	}
 
 	public class GUITexture : Behaviour {
