@@ -618,8 +618,8 @@ public class menubuy : MonoBehaviour {
 	
 	public void reanudado2(){
 		// The camera component is only enabled when its object is active.
-		if (camara.activeSelf == true) {
-		camara.GetComponent<Camera>().enabled = true;
+		if (kamara.activeSelf == true) {
+		kamara.GetComponent<Camera>().enabled = true;
 		}
 		// Re-enabling the player's guitexture component and the side objects returns control to
 		// normal play.
@@ -635,7 +635,7 @@ public class menubuy : MonoBehaviour {
 	
 	
 	public void pausado2(){
-		// This checks kamara rather than camara, and its Camera is only disabled when the object
+		// As in reanudado2, this checks kamara, and its Camera is only disabled when the object
 		// is active.
 		if(kamara.activeSelf == true){
 		kamara.GetComponent<Camera>().enabled = false;

@@ -142,9 +142,12 @@ public class MazeTests {
 	[Fact]
 	public void CounterOpensTheShop () {
 		guitexture hud = Play.Maze();
+		hud.kamara.SetActive(true);
 		Play.Run("move -20 0 20", "tap 640 280", "wait 0.1");
 		Assert.True(Play.Drew("texturebuy"));
-		Assert.False(hud.enabled || Host.Find("PadIzquierdo").activeSelf);
+		Assert.False(hud.enabled || Host.Find("PadIzquierdo").activeSelf || hud.kamara.GetComponent<Camera>().enabled);
+		Play.Run("tap 1160 70");
+		Assert.True(hud.kamara.GetComponent<Camera>().enabled);
 	}
 
 	[Fact]
