@@ -136,7 +136,6 @@ public static class Levels {
 		Make("Lampara1", 10, 3, 10, "Luz").AddComponent<Light>().enabled = false;
 		Make("Lampara2", -10, 3, 10, "Luz").AddComponent<Light>().enabled = false;
 
-		hud.Lab = "Lab";
 		hud.alphaa = 1;
 		hud.player = player.transform;
 		hud.target = Make("Inicio", 0, 1, 0).transform;

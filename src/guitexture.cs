@@ -83,7 +83,7 @@ public class guitexture : MonoBehaviour {
 	public GameObject fantasma;
 	public GameObject fantasma2;
 	public Vector3 fantasmaposicion;
-	public string Lab="Lab1";
+	public string Lab="Lab";
 	public string Ene="Enemigo1";
 	public Vector3 fwd;
 
