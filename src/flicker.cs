@@ -7,7 +7,7 @@ public class flicker : MonoBehaviour {
 	
 	private int randomizer;
 	
-	public IEnumerator Main () {
+	public IEnumerator Start () {
 	
 		for(;;){
 		
