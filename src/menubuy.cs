@@ -261,8 +261,6 @@ public class menubuy : MonoBehaviour {
 							player.GetComponent<guitexture>().pila = player.GetComponent<guitexture>().pila + 100;
 							pilas ++;
 							
-							pilas ++;
-							
 						}else{StartCoroutine (loadingTimer());
 						}
 					} //END CLICK PILA
